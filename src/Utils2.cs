@@ -60,17 +60,17 @@ namespace EncompassAutoStart
             throw new Exception("Cannot set element value '" + element.Current.Name + "'");
         }
 
-        public static AutomationElement FindElement(AutomationElement el1, string sNameOrID)
+        public static AutomationElement FindElement(AutomationElement elRoot, string sNameOrID)
         {
             var ts  = TreeScope.Descendants;
             // Automation id is tried first; the caption is only searched when no id matches, and
             // null is returned if neither does.
             Condition cond = new PropertyCondition(AutomationElement.AutomationIdProperty, sNameOrID, PropertyConditionFlags.IgnoreCase);
-            var el = el1.FindFirst(ts, cond);
+            var el = elRoot.FindFirst(ts, cond);
             if (el == null)
             {
                 cond = new PropertyCondition(AutomationElement.NameProperty, sNameOrID, PropertyConditionFlags.IgnoreCase);
-                el = el1.FindFirst(ts, cond);
+                el = elRoot.FindFirst(ts, cond);
             }
             return el;
         }
